@@ -31,7 +31,7 @@ namespace ImageJpegList
 
                 string[] dim = name.Split('-');
 
-                IO.Picture.saveImage(img, int.Parse(dim[1]), int.Parse(dim[2]), path + dim[0] + ".jpg");
+                IO.Picture.saveImage(img, int.Parse(dim[^2]), int.Parse(dim[^1]), path + string.Join('-', dim[..^2]) + ".jpg");
 
                 // Deleting only after the save means a save that throws leaves the original in
                 // place.

@@ -6,7 +6,7 @@ using Xunit;
 
 public class ProgramTests
 {
-    string file = Directory.CreateTempSubdirectory() + "/cat-6-4.raw";
+    string file = Directory.CreateTempSubdirectory() + "/my-cat-6-4.raw";
 
     void Run(byte[] raw)
     {
